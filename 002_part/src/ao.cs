@@ -1,0 +1,46 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[Serializable]
+public class ao : MonoBehaviour
+{
+    [NonSerialized]
+    public static int reset;
+
+    [NonSerialized]
+    public static int score;
+
+    [NonSerialized]
+    public static int xplo;
+
+    public virtual void Update()
+    {
+        GUI.color = Color.yellow;
+        int num = addnumbers2.correct;
+        // reset keeps the bonus from being added twice while correct still reads 100.
+        if (num == 100 && reset == 0) goscore();
+        if (num == 0) reset = 0;
+
+        GetComponent<GUIText>().text = RuntimeServices.op_Addition("TIME:                                                                                                                  SCORE:", score);
+    }
+
+    public virtual void goscore()
+    {
+        xplo = 1;
+        int num = addnumbers2.cc;
+        score += num;
+        reset = 1;
+        // With correct at zero, the next Update clears reset so the award can fire again.
+        addnumbers2.correct = 0;
+    }
+
+    public virtual void Main()
+    {
+    }
+
+    static ao()
+    {
+        score = 0;
+    }
+}

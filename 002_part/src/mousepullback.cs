@@ -1,0 +1,34 @@
+using UnityEngine;
+
+[System.Serializable]
+public class mousepullback : MonoBehaviour {
+
+	public mousepullback() {
+	}
+
+	public virtual void Awake () {
+		bool mobile = true;
+		// On mobile this component removes itself, so Update runs only on desktop.
+		if ((master.ismobile == mobile) != false) {
+			UnityEngine.Object.Destroy(this);
+		}
+	}
+
+	public virtual void Update () {
+		int pullZ;
+		if ((Input.GetButtonUp("Fire1")) != false) {
+			// z is -800 only on the frame Fire1 is released, then goes back to 800.
+			pullZ = (- 800);
+			var position = transform.position;
+			position.z = pullZ;
+			transform.position = position;
+		}
+		else {
+			int pushZ;
+			pushZ = 800;
+			var restPosition = transform.position;
+			restPosition.z = pushZ;
+			transform.position = restPosition;
+		}
+	}
+}

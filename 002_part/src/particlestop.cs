@@ -1,0 +1,23 @@
+using UnityEngine;
+
+[System.Serializable]
+public class particlestop : MonoBehaviour {
+	public int reset;
+	public Transform prefab;
+
+	public particlestop() {
+	}
+
+	public virtual void Update () {
+		int gas = rocket.gas;
+		print(("gas from particle = " + gas));
+		// reset makes the effect spawn once per fuel pickup, and it clears when gas returns to 0.
+		if ((gas == 1 && this.reset == 0) != false) {
+			this.reset = 1;
+			UnityEngine.Object.Instantiate(prefab, transform.position, transform.rotation);
+		}
+		if ((gas == 0) != false) {
+			this.reset = 0;
+		}
+	}
+}

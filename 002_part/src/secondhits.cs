@@ -1,0 +1,55 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class secondhits : MonoBehaviour
+{
+	public Transform prefab;
+	public Transform prefab2;
+	public int d;
+	public int destroy;
+	public int abled;
+	public virtual void Update (  )  {
+		// Any hit target reacts to the shared count: 0 is raised to 1, 3 becomes 555 on the next
+		// frame, and 555 makes the target spawn its prefab and remove itself.
+		int eet2 = counthits2.tcn;
+		if ((eet2 == 0) && (abled == 1)) {
+			counthits2.tcn = 1;
+		}
+		if ((eet2 == 555) && (abled == 1)) {
+			Instantiate(prefab, transform.position, transform.rotation);
+			Destroy(gameObject);
+		}
+		if ((eet2 == 3) && (abled == 1)) {
+			counthits2.tcn = 555;
+		}
+	}
+	
+	public virtual void OnTriggerEnter ( Collider other  )  {
+		if (other.gameObject.CompareTag("Player")) {
+			addnumber();
+		}
+	}
+	
+	/// <summary>
+	/// Only an unhit target counts, and only while the shared count is at most 3. It stores the
+	/// value 2 as the counter, then turns magenta.
+	/// </summary>
+	public virtual void addnumber (  )  {
+		int boc = counthits2.tcn;
+		if ((abled == 0) && (boc <= 3)) {
+			counthits2.Counter = 2;
+			counthits2.tcn = boc + 1;
+			abled = 1;
+			Instantiate(prefab, transform.position, transform.rotation);
+			renderer.material.color = Color.magenta;
+		}
+		if ((boc == 0) && (abled == 1)) {
+			counthits2.tcn = 1;
+		}
+	}
+	
+	public virtual void Main (  )  {
+	}
+}

@@ -1,0 +1,55 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class sevenhits : MonoBehaviour
+{
+	public Transform prefab;
+	public Transform prefab2;
+	public int d;
+	public int destroy;
+	public int abled;
+	public virtual void Update (  )  {
+		// Same shared count cycle: 0 is lifted to 1, 3 becomes 555, and at 555 every hit target
+		// spawns its prefab and destroys itself.
+		int eet = counthits2.tcn;
+		if ((eet == 0) && (abled == 1)) {
+			counthits2.tcn = 1;
+		}
+		if ((eet == 555) && (abled == 1)) {
+			Instantiate(prefab, transform.position, transform.rotation);
+			Destroy(gameObject);
+		}
+		if ((eet == 3) && (abled == 1)) {
+			counthits2.tcn = 555;
+		}
+	}
+	
+	public virtual void OnTriggerEnter ( Collider other  )  {
+		if (other.gameObject.CompareTag("Player")) {
+			addnumber();
+		}
+	}
+	
+	/// <summary>
+	/// The first hit stores the value 7 and raises the shared count by one. After that, abled
+	/// blocks repeats.
+	/// </summary>
+	public virtual void addnumber (  )  {
+		int boc = counthits2.tcn;
+		if ((abled == 0) && (boc <= 3)) {
+			counthits2.Counter = 7;
+			counthits2.tcn = boc + 1;
+			abled = 1;
+			Instantiate(prefab, transform.position, transform.rotation);
+			renderer.material.color = Color.magenta;
+		}
+		if ((boc == 0) && (abled == 1)) {
+			counthits2.tcn = 1;
+		}
+	}
+	
+	public virtual void Main (  )  {
+	}
+}

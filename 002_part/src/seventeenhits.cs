@@ -1,0 +1,55 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class seventeenhits : MonoBehaviour
+{
+	public Transform prefab;
+	public Transform prefab2;
+	public int d;
+	public int destroy;
+	public int abled;
+	public virtual void Update (  )  {
+		// Reacts to the shared count like every other hit target: 0 becomes 1, 3 becomes 555, and
+		// 555 removes this target after spawning its prefab.
+		int eet3 = counthits2.tcn;
+		if ((eet3 == 0) && (abled == 1)) {
+			counthits2.tcn = 1;
+		}
+		if ((eet3 == 555) && (abled == 1)) {
+			Instantiate(prefab, transform.position, transform.rotation);
+			Destroy(gameObject);
+		}
+		if ((eet3 == 3) && (abled == 1)) {
+			counthits2.tcn = 555;
+		}
+	}
+	
+	public virtual void OnTriggerEnter ( Collider other  )  {
+		if (other.gameObject.CompareTag("Player")) {
+			addnumber();
+		}
+	}
+	
+	/// <summary>
+	/// Counts only the first Player hit while the shared count is at most 3. It stores the value 17
+	/// as the counter and turns the target magenta.
+	/// </summary>
+	public virtual void addnumber (  )  {
+		int boc = counthits2.tcn;
+		if ((abled == 0) && (boc <= 3)) {
+			counthits2.Counter = 17;
+			counthits2.tcn = boc + 1;
+			abled = 1;
+			Instantiate(prefab, transform.position, transform.rotation);
+			renderer.material.color = Color.magenta;
+		}
+		if ((boc == 0) && (abled == 1)) {
+			counthits2.tcn = 1;
+		}
+	}
+	
+	public virtual void Main (  )  {
+	}
+}

@@ -1,0 +1,53 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class showcounter : MonoBehaviour
+{
+	[NonSerialized]
+	public static int reset;
+	[NonSerialized]
+	public static int score;
+	[NonSerialized]
+	public static int xplo;
+	public float x;
+	public float y;
+	public string texty;
+	public Font MyFont;
+	public virtual void Update (  )  {
+		int mmm = bartime.target;
+		int xxx3 = addnumbers2.correct;
+		// Scores once for each correct result of 100; reset blocks repeats until correct falls
+		// back to 0.
+		if ((xxx3 == 100) && (reset == 0)) {
+			goscore();
+		}
+		if (xxx3 == 0) {
+			reset = 0;
+		}
+		texty = ((((((((("TIME:"+"\nSCORE:")+score)+"\n")+highscore.hsname)+"'s highscore:")+highscore.gethighscore)+"\nTarget:")+mmm));
+	}
+	
+	/// <summary>
+	/// Adds cc to the score and clears correct. xplo is set to 1 for other scripts to read.
+	/// </summary>
+	public virtual void goscore (  )  {
+		xplo = 1;
+		int wghit = addnumbers2.cc;
+		score += wghit;
+		reset = 1;
+		addnumbers2.correct = 0;
+	}
+	
+	public virtual void OnGUI (  )  {
+		GUI.skin.font = MyFont;
+		GUI.Label(new Rect(Screen.width * x, Screen.height * y, 200, 200), texty);
+	}
+	
+	public virtual void Main (  )  {
+	}
+	
+	static showcounter (  )  {
+	}
+}

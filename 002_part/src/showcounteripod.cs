@@ -1,0 +1,44 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class showcounteripod : MonoBehaviour
+{
+	[NonSerialized]
+	public static int reset;
+	[NonSerialized]
+	public static int score;
+	[NonSerialized]
+	public static int xplo;
+	public virtual void Update (  )  {
+		GUI.color = Color.yellow;
+		int xxx = addnumbers2.correct;
+		// Same once-per-correct scoring as showcounter, but kept in its own static score and
+		// reset.
+		if ((xxx == 100) && (reset == 0)) {
+			goscore();
+		}
+		if (xxx == 0) {
+			reset = 0;
+		}
+		guiText.text = ((("TIME:                                               SCORE:")+(score)));
+	}
+	
+	/// <summary>
+	/// Adds cc to this class's own score, which is kept apart from showcounter.score.
+	/// </summary>
+	public virtual void goscore (  )  {
+		xplo = 1;
+		int wghit = addnumbers2.cc;
+		score += wghit;
+		reset = 1;
+		addnumbers2.correct = 0;
+	}
+	
+	public virtual void Main (  )  {
+	}
+	
+	static showcounteripod (  )  {
+	}
+}

@@ -1,0 +1,55 @@
+using System;
+using UnityEngine;
+using Boo.Lang;
+
+[Serializable]
+public class tenhits : MonoBehaviour
+{
+	public Transform prefab;
+	public Transform prefab2;
+	public int d;
+	public int destroy;
+	public int abled;
+	public virtual void Update (  )  {
+		// Same shared cycle as the other hit targets: 0 becomes 1, 3 becomes 555, and 555 removes
+		// every hit target.
+		int zzz = counthits2.tcn;
+		if ((zzz == 0) && (abled == 1)) {
+			counthits2.tcn = 1;
+		}
+		if ((zzz == 555) && (abled == 1)) {
+			Instantiate(prefab, transform.position, transform.rotation);
+			Destroy(gameObject);
+		}
+		if ((zzz == 3) && (abled == 1)) {
+			counthits2.tcn = 555;
+		}
+	}
+	
+	public virtual void OnTriggerEnter ( Collider other  )  {
+		if (other.gameObject.CompareTag("Player")) {
+			addnumber();
+		}
+	}
+	
+	/// <summary>
+	/// The first qualifying hit stores the value 10, raises the shared count and turns the target
+	/// magenta.
+	/// </summary>
+	public virtual void addnumber (  )  {
+		int boc = counthits2.tcn;
+		if ((abled == 0) && (boc <= 3)) {
+			counthits2.Counter = 10;
+			counthits2.tcn = boc + 1;
+			abled = 1;
+			Instantiate(prefab, transform.position, transform.rotation);
+			renderer.material.color = Color.magenta;
+		}
+		if ((boc == 0) && (abled == 1)) {
+			counthits2.tcn = 1;
+		}
+	}
+	
+	public virtual void Main (  )  {
+	}
+}

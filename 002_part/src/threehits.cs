@@ -1,0 +1,55 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class threehits : MonoBehaviour
+{
+	public  void Update ()
+	{
+		int counter = counthits2.tcn;
+		// The 555 check runs before count 3 is rewritten, so the explosion comes one frame after
+		// the third hit.
+		if (counter == 555 && abled == 1) 
+		{
+			
+			Instantiate (prefab, transform.position, transform.rotation);
+			Destroy (base.gameObject);
+		}
+		if (counter == 3 && abled == 1) 
+		{
+			counthits2.tcn = 555;
+		}
+	}
+
+	public  void OnTriggerEnter (Collider other)
+	{
+		if (other.gameObject.CompareTag("Player"))
+		{
+			addnumber();
+		}
+	}
+
+	public  void addnumber ()
+	{
+		var counter = counthits2.tcn;
+		// Each target adds only once, but there is no cap on the count, unlike the other targets.
+		if (abled == 0)
+		{
+			counthits2.Counter = 3;
+			counthits2.tcn =  counter + 1;
+			abled = 1;
+			Instantiate (prefab, transform.position, transform.rotation);
+			renderer.material.color = Color.magenta;
+		}
+	}
+
+	public Transform  prefab ;
+
+	public Transform  prefab2 ;
+
+	public int  d;
+
+	public int  destroy;
+
+	public int  abled;
+}

@@ -1,0 +1,28 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class turnoffscript : MonoBehaviour
+{
+	public  void Start ()
+	{
+		script = (addnumbers2)GetComponent(typeof(addnumbers2)) ;
+		script.enabled = true;
+	}
+
+	public  void Update ()
+	{
+		 // addnumbers2 on this object stays disabled exactly while spawnhilo.hiloactive is true.
+		 bool value  =  true ;
+		if (spawnhilo.hiloactive == value )
+		{
+			script.enabled = false;
+		}
+		if (!spawnhilo.hiloactive)
+		{
+			script.enabled = true;
+		}
+	}
+
+	public addnumbers2  script ;
+}
