@@ -15,7 +15,7 @@ public class emit : MonoBehaviour
 		yield return new WaitForSeconds(0.5f);
 	}
 	public virtual void emmyfalse (){
-		particleEmitter.emit =  true;
+		particleEmitter.emit =  false;
 	}
 	public virtual void Main (){}
 }

@@ -18,7 +18,7 @@ public class genstarz : MonoBehaviour
 		timer = Time.time * 0.5f;
 		if (! ( timer <= timer2 ))
 		{
-			var a = new Vector3(-8,Random.Range(-7,-14),10);
+			var a = new Vector3(-8,UnityEngine.Random.Range(-7,-14),10);
 			Instantiate(projectile,a,transform.rotation);
 			timer2 = timer + 0.5f;
 		}

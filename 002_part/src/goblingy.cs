@@ -14,20 +14,20 @@ public class goblingy : MonoBehaviour
 	public Transform prefab2;
 	public int t;
 	public int Limit;
-	public blingycol other;
+	public ap other;
 	public goblingy (){
 		Limit = t + 5;
 	}
 	static goblingy (){
 	}
 	public virtual void  Awake (){
-		randy = Random.Range(0,10);
+		randy = UnityEngine.Random.Range(0,10);
 	}
 	public virtual void play (){
 		renderer.enabled = true;
 		gosunny.sunenable = 0;
-		randy = Random.Range(0,10);
-		// Integer Random.Range excludes 10, so randy is 0 to 9. Six of those values play left and
+		randy = UnityEngine.Random.Range(0,10);
+		// Integer UnityEngine.Random.Range excludes 10, so randy is 0 to 9. Six of those values play left and
 		// four play right.
 		if (randy <= 5)
 		{

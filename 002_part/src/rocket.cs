@@ -46,7 +46,7 @@ public class rocket : MonoBehaviour
 		int rocked = time2.begin;
 		// The rocket run lasts 12 seconds from startrocket; once past that, goback is called every
 		// frame.
-		int svq = time2.startrocket + 12;
+		int svq = (int)(time2.startrocket + 12);
 		int fvf = time2.rocket;
 		if (t <= svq) {
 			
@@ -123,7 +123,7 @@ public class rocket : MonoBehaviour
 	/// equals 2 and xx is not at the parked value.
 	/// </summary>
 	public virtual void goback (  )  {
-		int fro = time2.startrocket + 12;
+		int fro = (int)(time2.startrocket + 12);
 		xplo += 1;
 		if ((xplo == 2) && (xx != -29)) {
 			print(((""+("xplo now from rocket"))+xplo));

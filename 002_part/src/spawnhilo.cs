@@ -9,11 +9,11 @@ public class spawnhilo : MonoBehaviour
 	[NonSerialized]
 	public static bool hiloactive;
 	/// <summary>
-	/// The hiloactive check is made, but neither branch takes any action.
+	/// Launches the hilo pickup from here, unless a hilo round is already active.
 	/// </summary>
 	public virtual void Launchhilo (  )  {
 		if (!( hiloactive )) {
-			
+			Instantiate(prefab, transform.position, transform.rotation);
 		}
 	}
 	
