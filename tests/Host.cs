@@ -9,9 +9,26 @@ using Xunit;
 public abstract class Host {
 	protected Host() {
 		Engine.Reset();
+		Debug.output = System.IO.TextWriter.Null;
 		counthits2.tcn = counthits2.Counter = counthits.tcn = 0;
 		showcounter.score = showcounter.reset = 0;
 		addnumbers2.correct = 0;
+		menu.page = 1;
+		disablebut.disable = 0;
+		spawnhilo.hiloactive = false;
+	}
+
+	/// <summary>Adds a script and sets its fields by name, as the inspector does.</summary>
+	protected static Component Add(GameObject thing, Type script, params object[] fieldsAndValues) {
+		Component c = thing.AddComponent(script);
+		for (int i = 0; i < fieldsAndValues.Length; i += 2) script.GetField((string)fieldsAndValues[i]).SetValue(c, fieldsAndValues[i + 1]);
+		return c;
+	}
+
+	protected static Camera MainCamera() {
+		var camera = new GameObject("camera") { tag = "MainCamera" }.AddComponent<Camera>();
+		camera.transform.position = new Vector3(0, 0, -2);
+		return camera;
 	}
 
 	/// <summary>A touchable object: a unit box at (x, y, 0).</summary>
@@ -30,8 +47,21 @@ public abstract class Host {
 	protected static GameObject Number(Type hits, float x, Transform effect) {
 		GameObject number = Thing(hits.Name, x, 0);
 		number.AddComponent<Renderer>();
-		hits.GetField("prefab").SetValue(number.AddComponent(hits), effect);
+		Add(number, hits, "prefab", effect);
 		return number;
+	}
+
+	/// <summary>A key ("escape") or mouse button ("mouse 0") pressed for a frame, then released.</summary>
+	protected static void Press(string name) {
+		Input.Set(name, true);
+		Engine.Step();
+		Input.Set(name, false);
+		Engine.Step();
+	}
+
+	protected static void Click(float x, float y) {
+		Input.mousePosition = new Vector3(x, y, 0);
+		Press("mouse 0");
 	}
 
 	/// <summary>Puts the mover on the target; in the frame's physics step the two begin to touch.</summary>

@@ -38,4 +38,83 @@ public class NumberTests : Host {
 		Engine.Run(1);
 		Assert.Equal(score, showcounter.score);
 	}
+
+	[Fact]
+	public void A_hit_target_counts_once_and_not_once_the_set_is_past_3() {
+		GameObject[] made = Numbers(typeof(thirdhits));
+		Touch(made[0], made[1]);
+		made[0].transform.position = new Vector3(0, 9, 0);
+		Engine.Step();
+		Touch(made[0], made[1]);
+		Assert.Equal(1, counthits2.tcn);
+		counthits2.tcn = 555;
+		Touch(made[0], made[3]);
+		Assert.Equal(555, counthits2.tcn);
+		Assert.Equal(Color.white, made[3].GetComponent<Renderer>().material.color);
+	}
+
+	[Fact]
+	public void Counthits_counts_tagged_touches_and_clears_a_moment_after_the_third() {
+		GameObject player = null, xplo = null;
+		GameObject[] tagged = null;
+		prglbl copy = null;
+		Engine.Build(() => {
+			player = Thing("Player", 0, 9, "Player");
+			player.AddComponent<counthits>();
+			copy = player.AddComponent<prglbl>();
+			tagged = new[] { Thing("a", 0, 0, "4"), Thing("b", 2, 0, "10"), Thing("c", 4, 0, "1") };
+			Add(tagged[0], typeof(collidetc), "prefab", Prefab("spark"));
+			Add(xplo = new GameObject("xplo"), typeof(xplonumber), "prefab", Prefab("boom"));
+		});
+		Touch(player, tagged[0]);
+		Assert.Equal((1, 4, 1), (counthits.tcn, counthits.Counter, Count("spark")));
+		Touch(player, tagged[1]);
+		Assert.Equal((2, 10), (counthits.tcn, counthits.Counter));
+		Touch(player, tagged[2]);
+		Assert.Equal((3, 1, 3), (counthits.tcn, counthits.Counter, copy.tcn));
+		Assert.Equal(1, Count("boom"));
+		Assert.False(xplo);
+		Engine.Run(0.2f);
+		Assert.Equal((0, 0), (counthits.tcn, copy.tcn));
+	}
+
+	[Theory]
+	[InlineData(typeof(showcounteripod))]
+	[InlineData(typeof(ao))]
+	public void The_ipod_counters_add_cc_once_to_their_own_score_in_a_GUIText(Type counter) {
+		counter.GetField("score").SetValue(null, 0);
+		GUIText text = null;
+		Engine.Build(() => (text = new GameObject("hud").AddComponent<GUIText>()).gameObject.AddComponent(counter));
+		addnumbers2.cc = 7;
+		addnumbers2.correct = 100;
+		Engine.Run(0.1f);
+		Assert.EndsWith("SCORE:7", text.text);
+		Assert.Equal(0, addnumbers2.correct);
+	}
+
+	[Fact]
+	public void Correctxplo_spawns_once_reset_clears_correct_at_a_first_touch_and_a_hilo_round_stops_the_judging() {
+		addnumbers2 judge = null;
+		Engine.Build(() => {
+			Add(new GameObject("xplo"), typeof(correctxplo), "prefab2", Prefab("boom"));
+			judge = new GameObject("scorer").AddComponent<addnumbers2>();
+			judge.gameObject.AddComponent<turnoffscript>();
+		});
+		GameObject effect = Engine.Prefab("pop");
+		effect.AddComponent<reset>();
+		addnumbers2.correct = 100;
+		Engine.Run(0.1f);
+		Assert.Equal(1, Count("boom"));
+		counthits2.tcn = 2;
+		UnityEngine.Object.Instantiate(effect, Vector3.zero, Quaternion.identity);
+		Assert.Equal(100, addnumbers2.correct);
+		counthits2.tcn = 1;
+		UnityEngine.Object.Instantiate(effect, Vector3.zero, Quaternion.identity);
+		Assert.Equal(0, addnumbers2.correct);
+		Engine.Step();
+		Assert.True(judge.enabled);
+		spawnhilo.hiloactive = true;
+		Engine.Step();
+		Assert.False(judge.enabled);
+	}
 }
