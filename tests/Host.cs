@@ -16,6 +16,13 @@ public abstract class Host {
 		menu.page = 1;
 		disablebut.disable = 0;
 		spawnhilo.hiloactive = false;
+		time2.rocket = time2.vortex = time2.whale = time2.begin = rocket.gas = pause4.pp = 0;
+	}
+
+	/// <summary>Calls time2's power-up pick, as its Update does, until it picks the one asked for.</summary>
+	protected static void PowerUp(Func<bool> picked) {
+		time2 clock = Engine.Prefab("clock").AddComponent<time2>();
+		while (!picked()) clock.dopower();
 	}
 
 	/// <summary>Adds a script and sets its fields by name, as the inspector does.</summary>
