@@ -88,10 +88,12 @@ public class MenuTests : Host {
 		Engine.Load(0);
 		Touch(player, play);
 		Assert.Equal(1, disablebut.disable);
+		spawnhilo.hiloactive = true;
 		Engine.Run(0.9f);
 		Assert.Equal("menu", Application.loadedLevelName);
 		Engine.Run(0.2f);
 		Assert.Equal("123pophd", Application.loadedLevelName);
+		Assert.False(spawnhilo.hiloactive);
 		counthits2.tcn = 999;
 		highscore.ishighscore = 100;
 		Click(160, 480 - 265);

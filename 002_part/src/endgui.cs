@@ -11,7 +11,7 @@ public class endgui : MonoBehaviour
 	public endgui (){
 		ishighscore = highscore.ishighscore;
 	}
-	public virtual void  awake (){
+	public virtual void  Awake (){
 		spawnhilo.hiloactive = false;
 	}
 	public virtual void  OnGUI (){
