@@ -53,16 +53,11 @@ static class Program {
 		Console.WriteLine("level " + Application.loadedLevelName + ", " + Time.timeSinceLevelLoad.ToString("0.0") + " s" + (Time.timeScale == 0 ? ", paused" : ""));
 		foreach (var (rect, text) in GUI.drawn.Where(d => d.text != ""))
 			Console.WriteLine("  gui \"" + text.Replace("\n", " / ") + "\" at " + (int)(rect.x + rect.width / 2) + " " + (int)(Screen.height - rect.y - rect.height / 2));
-		int others = 0;
-		foreach (GameObject o in Engine.objects) {
+		foreach (GameObject o in Engine.objects.OrderBy(o => o.GetComponent<Collider>() ? 0 : 1)) {
 			if (o.GetComponent<GUIText>()) Console.WriteLine("  text \"" + o.GetComponent<GUIText>().text + "\"");
-			if (!o.GetComponent<Collider>()) others++;
-			else {
-				Vector3 p = Camera.main.WorldToScreenPoint(o.transform.position);
-				Console.WriteLine("  " + o.name + (o.tag == "Untagged" ? "" : " [" + o.tag + "]") + " at " + (int)p.x + " " + (int)p.y);
-			}
+			Vector3 p = Camera.main.WorldToScreenPoint(o.transform.position);
+			Console.WriteLine("  " + o.name + (o.tag == "Untagged" ? "" : " [" + o.tag + "]") + " at " + (int)p.x + " " + (int)p.y + (o.GetComponent<Collider>() ? "" : " (not touchable)"));
 		}
-		Console.WriteLine("  and " + others + " objects that cannot be touched");
 	}
 
 	static GameObject Thing(string name, float x, float y, Vector3 size) {
