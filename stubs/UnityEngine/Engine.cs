@@ -202,7 +202,6 @@ namespace UnityEngine {
 			routines.Clear();
 			touching.Clear();
 			Time.loaded = Time.time;
-			Application.loadedLevel = index;
 			Application.loadedLevelName = levels[index].name;
 			Build(levels[index].build);
 		}

@@ -4,6 +4,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace UnityEngine {
 	public class Object {
@@ -76,7 +77,7 @@ namespace UnityEngine {
 			foreach (Component c in components) if (!(c is Transform)) copy.Attach(c.Copy());
 			foreach (Component c in copy.components) {
 				for (Type t = c.GetType(); t != typeof(Component); t = t.BaseType)
-					foreach (var f in t.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly)) {
+					foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 						object v = f.GetValue(c);
 						if (v == this) f.SetValue(c, copy);
 						else if (v is Component part && part.gameObject == this) f.SetValue(c, copy.components[components.IndexOf(part)]);

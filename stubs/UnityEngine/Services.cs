@@ -7,7 +7,7 @@ using System.IO;
 
 namespace UnityEngine {
 	public enum KeyCode { Escape }
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended }
 
 	public struct Touch {
 		public Vector2 position { get; set; }
@@ -92,7 +92,6 @@ namespace UnityEngine {
 	}
 
 	public static class Application {
-		public static int loadedLevel { get; internal set; } = -1;
 		public static string loadedLevelName { get; internal set; } = "";
 		/// <summary>Host: the addresses opened, and whether the game asked to quit.</summary>
 		public static readonly List<string> openedURLs = new List<string>();
