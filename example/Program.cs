@@ -83,8 +83,6 @@ static class Program {
 		return player;
 	}
 
-	static T Button<T>(string name, float x, float y) where T : Component => Thing(name, x, y, new Vector3(1.6f, 0.8f, 1)).AddComponent<T>();
-
 	static void Menu() {
 		var tex = Cameras("Main Camera", 0, 6).gameObject.AddComponent<menutex>();
 		tex.cam1 = new GameObject("cam1").AddComponent<Camera>();
@@ -94,30 +92,16 @@ static class Program {
 		foreach (string clip in new[] { "m1", "m2", "m3", "m4", "m5" }) pages.AddClip(new AnimationClip { name = clip }, clip);
 		menu m = pages.gameObject.AddComponent<menu>();
 		Transform spark = Engine.Prefab("spark").transform;
-		Button<playlevel>("Play", 0, 4).particle = spark;
-		var tc = Button<menutc>("menutc", -2, 2);
-		tc.ScriptB = m;
-		tc.particle = spark;
-		var back = Button<menutcback>("menutcback", 2, 2);
-		back.ScriptB = m;
-		back.particle = spark;
-		var option = Button<menutcoption>("menutcoption", -2, 0.5f);
-		option.ScriptB = m;
-		option.particle = spark;
-		Button<menutcoptionback>("menutcoptionback", 2, 0.5f).ScriptB = m;
-		var optionback = Button<menuoptionback>("menuoptionback", 0, -1);
-		optionback.ScriptB = m;
-		optionback.particle = spark;
-		var easy = Button<diffe>("Easy", -2.5f, -2.5f);
-		easy.ScriptB = m;
-		easy.particle = spark;
-		var normal = Button<diffn>("Normal", 0, -2.5f);
-		normal.ScriptB = m;
-		normal.particle = spark;
-		var hard = Button<diffh>("Hard", 2.5f, -2.5f);
-		hard.ScriptB = m;
-		hard.particle = spark;
-		Button<moregames>("moregames", 0, -4).particle = spark;
+		var buttons = new (string name, float x, float y, Type script)[] {
+			("Play", 0, 4, typeof(playlevel)), ("menutc", -2, 2, typeof(menutc)), ("menutcback", 2, 2, typeof(menutcback)),
+			("menutcoption", -2, 0.5f, typeof(menutcoption)), ("menutcoptionback", 2, 0.5f, typeof(menutcoptionback)),
+			("menuoptionback", 0, -1, typeof(menuoptionback)), ("Easy", -2.5f, -2.5f, typeof(diffe)), ("Normal", 0, -2.5f, typeof(diffn)),
+			("Hard", 2.5f, -2.5f, typeof(diffh)), ("moregames", 0, -4, typeof(moregames)) };
+		foreach (var (name, x, y, script) in buttons) {
+			Component button = Thing(name, x, y, new Vector3(1.6f, 0.8f, 1)).AddComponent(script);
+			script.GetField("ScriptB")?.SetValue(button, m);
+			script.GetField("particle")?.SetValue(button, spark);
+		}
 		new GameObject("disablebut").AddComponent<disablebut>();
 		new GameObject("keyboard").AddComponent<keyboard>();
 		new GameObject("highscore").AddComponent<highscore>();

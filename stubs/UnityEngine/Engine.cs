@@ -52,11 +52,8 @@ namespace UnityEngine {
 
 		/// <summary>Empties the scene and the stand-in's state, as at the game's start.</summary>
 		public static void Reset() {
-			scene.ForEach(o => o.destroyed = true);
-			scene.Clear();
+			ClearScene();
 			destroying.Clear();
-			routines.Clear();
-			touching.Clear();
 			levels.Clear();
 			nextLevel = null;
 			Time.time = Time.loaded = 0;
@@ -175,15 +172,24 @@ namespace UnityEngine {
 		static void EndFrame() {
 			foreach (Object o in destroying) {
 				o.destroyed = true;
-				if (o is GameObject g) {
-					scene.Remove(g);
-					g.components.ForEach(c => c.destroyed = true);
-				}
+				if (o is GameObject g) Gone(g);
 				else ((Component)o).gameObject.components.Remove((Component)o);
 			}
 			destroying.Clear();
 			Input.EndFrame();
 			if (nextLevel != null) Load(nextLevel);
+		}
+
+		static void Gone(GameObject g) {
+			g.destroyed = true;
+			g.components.ForEach(c => c.destroyed = true);
+			scene.Remove(g);
+		}
+
+		static void ClearScene() {
+			foreach (GameObject g in scene.ToArray()) Gone(g);
+			routines.Clear();
+			touching.Clear();
 		}
 
 		/// <summary>Ends the scene and builds the level named or numbered.</summary>
@@ -194,13 +200,7 @@ namespace UnityEngine {
 				Debug.Log("Level '" + level + "' couldn't be loaded because it has not been added to the build settings.");
 				return;
 			}
-			scene.ForEach(o => {
-				o.destroyed = true;
-				o.components.ForEach(c => c.destroyed = true);
-			});
-			scene.Clear();
-			routines.Clear();
-			touching.Clear();
+			ClearScene();
 			Time.loaded = Time.time;
 			Application.loadedLevelName = levels[index].name;
 			Build(levels[index].build);
