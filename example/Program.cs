@@ -3,6 +3,7 @@
 // placeholders for art), runs the frames in the engine stand-in (stubs/), and takes the player's
 // input as typed commands. The game's rules are all in the scripts.
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -14,32 +15,44 @@ static class Program {
 		Engine.AddLevel("menu", Menu);
 		Engine.AddLevel("123pophd", Game);
 		Engine.Load(0);
-		Console.WriteLine("Commands: touch X Y, click X Y, key NAME, wait SECONDS, look, quit (screen " + Screen.width + "x" + Screen.height + ", y up).");
+		Engine.Step(); // the first frame, drawn before the player looks
+		Console.WriteLine("Commands: touch X Y, click X Y, key NAME, type TEXT, wait SECONDS, look, quit (screen " + Screen.width + "x" + Screen.height + ", y up).");
 		string line;
 		while (!Application.quitting && (line = Console.ReadLine()) != null) {
 			string[] word = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
 			if (word.Length == 0) continue;
 			if (word[0] == "quit") break;
-			else if (word[0] == "touch" && word.Length == 3) {
-				Input.touches = new[] { new Touch { position = Point(word), phase = TouchPhase.Began } };
+			else if (word[0] == "touch" && word.Length == 3 && Point(word, out Vector2 touch)) {
+				Input.touches = new[] { new Touch { position = touch, phase = TouchPhase.Began } };
 				Engine.Step();
-				Input.touches = new[] { new Touch { position = Point(word), phase = TouchPhase.Ended } };
+				Input.touches = new[] { new Touch { position = touch, phase = TouchPhase.Ended } };
 				Engine.Step();
 				Input.touches = new Touch[0];
 			}
-			else if (word[0] == "click" && word.Length == 3) {
-				Input.mousePosition = Point(word);
+			else if (word[0] == "click" && word.Length == 3 && Point(word, out Vector2 click)) {
+				Input.mousePosition = click;
 				Press("mouse 0");
 			}
 			else if (word[0] == "key" && word.Length == 2) Press(word[1].ToLowerInvariant());
-			else if (word[0] == "wait" && word.Length == 2) Engine.Run(float.Parse(word[1]));
+			else if (word[0] == "type" && word.Length >= 2 && iPhoneKeyboard.opened != null) {
+				iPhoneKeyboard.opened.text = string.Join(" ", word, 1, word.Length - 1);
+				Engine.Step(); // the scripts read the text here,
+				Engine.Step(); // and draw it here
+			}
+			else if (word[0] == "wait" && word.Length == 2 && Number(word[1], out float seconds)) Engine.Run(seconds);
 			else if (word[0] == "look") Look();
 			else Console.WriteLine("?");
 		}
 		if (Application.quitting) Console.WriteLine("The game quit.");
 	}
 
-	static Vector2 Point(string[] word) => new Vector2(float.Parse(word[1]), float.Parse(word[2]));
+	static bool Number(string word, out float number) => float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out number);
+
+	static bool Point(string[] word, out Vector2 point) {
+		bool numbers = Number(word[1], out float x) & Number(word[2], out float y);
+		point = new Vector2(x, y);
+		return numbers;
+	}
 
 	static void Press(string name) {
 		Input.Set(name, true);
@@ -56,7 +69,9 @@ static class Program {
 		foreach (GameObject o in Engine.objects.OrderBy(o => o.GetComponent<Collider>() ? 0 : 1)) {
 			if (o.GetComponent<GUIText>()) Console.WriteLine("  text \"" + o.GetComponent<GUIText>().text + "\"");
 			Vector3 p = Camera.main.WorldToScreenPoint(o.transform.position);
-			Console.WriteLine("  " + o.name + (o.tag == "Untagged" ? "" : " [" + o.tag + "]") + " at " + (int)p.x + " " + (int)p.y + (o.GetComponent<Collider>() ? "" : " (not touchable)"));
+			Console.WriteLine("  " + o.name + (o.tag == "Untagged" ? "" : " [" + o.tag + "]") + " at " + (int)p.x + " " + (int)p.y + (o.GetComponent<Collider>() ? "" : " (not touchable)")
+				+ (o.GetComponent<Camera>() && !o.GetComponent<Camera>().enabled ? " (off)" : "")
+				+ (o.GetComponent<Animation>()?.playing != null ? ", playing " + o.GetComponent<Animation>().playing : ""));
 		}
 	}
 
