@@ -27,7 +27,7 @@ public class goblingy : MonoBehaviour
 		renderer.enabled = true;
 		gosunny.sunenable = 0;
 		randy = UnityEngine.Random.Range(0,10);
-		// Integer UnityEngine.Random.Range excludes 10, so randy is 0 to 9. Six of those values play left and
+		// Integer Random.Range excludes 10, so randy is 0 to 9. Six of those values play left and
 		// four play right.
 		if (randy <= 5)
 		{
