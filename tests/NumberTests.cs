@@ -39,15 +39,36 @@ public class NumberTests : Host {
 		Assert.Equal(score, showcounter.score);
 	}
 
-	[Fact]
-	public void A_hit_target_counts_once_and_not_once_the_set_is_past_3() {
-		GameObject[] made = Numbers(typeof(thirdhits));
+	[Theory]
+	[InlineData(typeof(onehits))]
+	[InlineData(typeof(secondhits))]
+	[InlineData(typeof(thirdhits))]
+	[InlineData(typeof(threehits))]
+	[InlineData(typeof(fourhits))]
+	[InlineData(typeof(fivehits))]
+	[InlineData(typeof(sixhits))]
+	[InlineData(typeof(sevenhits))]
+	[InlineData(typeof(eighthits))]
+	[InlineData(typeof(ninehits))]
+	[InlineData(typeof(tenhits))]
+	[InlineData(typeof(elevenhits))]
+	[InlineData(typeof(twelvehits))]
+	[InlineData(typeof(thirteenhits))]
+	[InlineData(typeof(fourteenhits))]
+	[InlineData(typeof(fifteenhits))]
+	[InlineData(typeof(sixteenhits))]
+	[InlineData(typeof(seventeenhits))]
+	[InlineData(typeof(eighteenhits))]
+	[InlineData(typeof(nineteenhits))]
+	[InlineData(typeof(twentyhits))]
+	public void A_hit_target_counts_once_and_not_once_the_set_counts_3(Type third) {
+		GameObject[] made = Numbers(third);
 		Touch(made[0], made[1]);
 		made[0].transform.position = new Vector3(0, 9, 0);
 		Engine.Step();
 		Touch(made[0], made[1]);
 		Assert.Equal(1, counthits2.tcn);
-		counthits2.tcn = 555;
+		counthits2.tcn = 3;
 		Touch(made[0], made[3]);
 		Assert.Equal(555, counthits2.tcn);
 		Assert.Equal(Color.white, made[3].GetComponent<Renderer>().material.color);

@@ -39,9 +39,9 @@ public class elevenhits : MonoBehaviour
 	}
 	public virtual void addnumber (){
 		var a = counthits2.tcn;
-		// Each target counts once, and only while tcn is 3 or less. Counter keeps the last hit
+		// Each target counts once, and only while tcn is below 3. Counter keeps the last hit
 		// value, here 11.
-		if ( ! ( this . abled != 0 ) && a <= 3 )
+		if ( ! ( this . abled != 0 ) && a < 3 )
 		{
 			counthits2.Counter = 11;
 			counthits2.tcn = ( a + 1 );

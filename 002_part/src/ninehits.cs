@@ -39,7 +39,7 @@ public class ninehits : MonoBehaviour {
 	public virtual void addnumber () {
 		int hits = counthits2.tcn;
 		// Each target counts only once; after three hits it ignores touches until tcn is reset.
-		if ((abled == 0 && hits <= 3) != false) {
+		if ((abled == 0 && hits < 3) != false) {
 			// Sets the shared Counter to this target's value of 9.
 			counthits2.Counter = 9;
 			counthits2.tcn = hits + 1;

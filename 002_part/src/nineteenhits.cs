@@ -37,8 +37,8 @@ public class nineteenhits : MonoBehaviour {
 
 	public virtual void addnumber () {
 		int hits = counthits2.tcn;
-		// hits <= 3 also excludes 555, so no target counts once the set is cleared.
-		if ((abled == 0 && hits <= 3) != false) {
+		// hits < 3 also excludes 555, so no target counts once the set is cleared.
+		if ((abled == 0 && hits < 3) != false) {
 			counthits2.Counter = 19;
 			counthits2.tcn = hits + 1;
 			abled = 1;

@@ -37,7 +37,7 @@ public class onehits : MonoBehaviour {
 
 	public virtual void addnumber () {
 		int hits = counthits2.tcn;
-		if ((abled == 0 && hits <= 3) != false) {
+		if ((abled == 0 && hits < 3) != false) {
 			// The Counter keeps the value of the last target touched.
 			counthits2.Counter = 1;
 			counthits2.tcn = hits + 1;

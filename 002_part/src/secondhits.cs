@@ -33,12 +33,12 @@ public class secondhits : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Only an unhit target counts, and only while the shared count is at most 3. It stores the
+	/// Only an unhit target counts, and only while the shared count is below 3. It stores the
 	/// value 2 as the counter, then turns magenta.
 	/// </summary>
 	public virtual void addnumber (  )  {
 		int boc = counthits2.tcn;
-		if ((abled == 0) && (boc <= 3)) {
+		if ((abled == 0) && (boc < 3)) {
 			counthits2.Counter = 2;
 			counthits2.tcn = boc + 1;
 			abled = 1;

@@ -33,12 +33,12 @@ public class seventeenhits : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Counts only the first Player hit while the shared count is at most 3. It stores the value 17
+	/// Counts only the first Player hit while the shared count is below 3. It stores the value 17
 	/// as the counter and turns the target magenta.
 	/// </summary>
 	public virtual void addnumber (  )  {
 		int boc = counthits2.tcn;
-		if ((abled == 0) && (boc <= 3)) {
+		if ((abled == 0) && (boc < 3)) {
 			counthits2.Counter = 17;
 			counthits2.tcn = boc + 1;
 			abled = 1;

@@ -38,7 +38,7 @@ public class sixteenhits : MonoBehaviour
 	/// </summary>
 	public virtual void addnumber (  )  {
 		int boc = counthits2.tcn;
-		if ((abled == 0) && (boc <= 3)) {
+		if ((abled == 0) && (boc < 3)) {
 			counthits2.Counter = 16;
 			counthits2.tcn = boc + 1;
 			abled = 1;

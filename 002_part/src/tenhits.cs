@@ -38,7 +38,7 @@ public class tenhits : MonoBehaviour
 	/// </summary>
 	public virtual void addnumber (  )  {
 		int boc = counthits2.tcn;
-		if ((abled == 0) && (boc <= 3)) {
+		if ((abled == 0) && (boc < 3)) {
 			counthits2.Counter = 10;
 			counthits2.tcn = boc + 1;
 			abled = 1;

@@ -38,8 +38,8 @@ public class thirdhits : MonoBehaviour
 	public  void addnumber ()
 	{
 		var counter = counthits2.tcn;
-		// Each target adds only once, and only while the shared count is at most 3.
-		if (abled == 0  && counter <= 3)
+		// Each target adds only once, and only while the shared count is below 3.
+		if (abled == 0  && counter < 3)
 		{
 			counthits2.Counter = 3;
 			counthits2.tcn =  counter + 1;

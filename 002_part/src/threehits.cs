@@ -32,8 +32,8 @@ public class threehits : MonoBehaviour
 	public  void addnumber ()
 	{
 		var counter = counthits2.tcn;
-		// Each target adds only once, but there is no cap on the count, unlike the other targets.
-		if (abled == 0)
+		// Each target adds only once, and only while the shared count is below 3.
+		if (abled == 0  && counter < 3)
 		{
 			counthits2.Counter = 3;
 			counthits2.tcn =  counter + 1;
