@@ -105,18 +105,23 @@ public class NumberTests : Host {
 	public void The_ipod_counters_add_cc_once_to_their_own_score_in_a_GUIText(Type counter) {
 		counter.GetField("score").SetValue(null, 0);
 		GUIText text = null;
-		Engine.Build(() => (text = new GameObject("hud").AddComponent<GUIText>()).gameObject.AddComponent(counter));
+		Engine.Build(() => {
+			(text = new GameObject("hud").AddComponent<GUIText>()).gameObject.AddComponent(counter);
+			Add(new GameObject("xplo"), typeof(correctxplo), "prefab2", Prefab("boom"));
+		});
 		addnumbers2.cc = 7;
 		addnumbers2.correct = 100;
 		Engine.Run(0.1f);
 		Assert.EndsWith("SCORE:7", text.text);
+		Assert.Equal(1, Count("boom"));
 		Assert.Equal(0, addnumbers2.correct);
 	}
 
 	[Fact]
-	public void Correctxplo_spawns_once_reset_clears_correct_at_a_first_touch_and_a_hilo_round_stops_the_judging() {
+	public void Correctxplo_spawns_once_a_correct_set_reset_clears_correct_at_a_first_touch_and_a_hilo_round_stops_the_judging() {
 		addnumbers2 judge = null;
 		Engine.Build(() => {
+			new GameObject("hud").AddComponent<showcounter>();
 			Add(new GameObject("xplo"), typeof(correctxplo), "prefab2", Prefab("boom"));
 			judge = new GameObject("scorer").AddComponent<addnumbers2>();
 			judge.gameObject.AddComponent<turnoffscript>();
@@ -126,6 +131,10 @@ public class NumberTests : Host {
 		addnumbers2.correct = 100;
 		Engine.Run(0.1f);
 		Assert.Equal(1, Count("boom"));
+		addnumbers2.correct = 100;
+		Engine.Run(0.1f);
+		Assert.Equal(2, Count("boom"));
+		addnumbers2.correct = 100;
 		counthits2.tcn = 2;
 		UnityEngine.Object.Instantiate(effect, Vector3.zero, Quaternion.identity);
 		Assert.Equal(100, addnumbers2.correct);

@@ -18,7 +18,9 @@ public class ao : MonoBehaviour
     {
         GUI.color = Color.yellow;
         int num = addnumbers2.correct;
-        // reset keeps the bonus from being added twice while correct still reads 100.
+        // reset keeps the bonus from being added twice while correct still reads 100. correct is
+        // cleared a frame after the award, once every other script has had a frame to read it.
+        if (num == 100 && reset == 1) addnumbers2.correct = 0;
         if (num == 100 && reset == 0) goscore();
         if (num == 0) reset = 0;
 
@@ -31,8 +33,6 @@ public class ao : MonoBehaviour
         int num = addnumbers2.cc;
         score += num;
         reset = 1;
-        // With correct at zero, the next Update clears reset so the award can fire again.
-        addnumbers2.correct = 0;
     }
 
     public virtual void Main()

@@ -19,7 +19,11 @@ public class showcounter : MonoBehaviour
 		int mmm = bartime.target;
 		int xxx3 = addnumbers2.correct;
 		// Scores once for each correct result of 100; reset blocks repeats until correct falls
-		// back to 0.
+		// back to 0. correct is cleared a frame after scoring, once every other script has had a
+		// frame to read it.
+		if ((xxx3 == 100) && (reset == 1)) {
+			addnumbers2.correct = 0;
+		}
 		if ((xxx3 == 100) && (reset == 0)) {
 			goscore();
 		}
@@ -30,14 +34,14 @@ public class showcounter : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Adds cc to the score and clears correct. xplo is set to 1 for other scripts to read.
+	/// Adds cc to the score; Update clears correct on the next frame. xplo is set to 1 for other
+	/// scripts to read.
 	/// </summary>
 	public virtual void goscore (  )  {
 		xplo = 1;
 		int wghit = addnumbers2.cc;
 		score += wghit;
 		reset = 1;
-		addnumbers2.correct = 0;
 	}
 	
 	public virtual void OnGUI (  )  {

@@ -16,6 +16,9 @@ public class showcounteripod : MonoBehaviour
 		int xxx = addnumbers2.correct;
 		// Same once-per-correct scoring as showcounter, but kept in its own static score and
 		// reset.
+		if ((xxx == 100) && (reset == 1)) {
+			addnumbers2.correct = 0;
+		}
 		if ((xxx == 100) && (reset == 0)) {
 			goscore();
 		}
@@ -33,7 +36,6 @@ public class showcounteripod : MonoBehaviour
 		int wghit = addnumbers2.cc;
 		score += wghit;
 		reset = 1;
-		addnumbers2.correct = 0;
 	}
 	
 	public virtual void Main (  )  {
