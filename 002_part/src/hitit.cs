@@ -12,7 +12,7 @@ public class hitit : MonoBehaviour {
 		// Only a single touch is tested; two or more fingers cast no ray.
 		if ((Input.touchCount == 1) != false) {
 			ray = Camera.main.ScreenPointToRay(Input.touches[0].position);
-			Debug.DrawLine(ray.origin, ray.direction * 10f);
+			Debug.DrawLine(ray.origin, ray.origin + ray.direction * 10f);
 			// The direction is scaled by 10, which does not limit the distance of this Raycast
 			// overload.
 			if ((Physics.Raycast(ray.origin, ray.direction * 10f, out hit)) != false) {
