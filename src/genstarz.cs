@@ -16,7 +16,7 @@ public class genstarz : MonoBehaviour
 		// timer runs at half of game time. Adding 0.5 to it gives one star per second, and the
 		// first appears after 2 seconds.
 		timer = Time.time * 0.5f;
-		if (! ( timer <= timer2 ))
+		if (timer > timer2)
 		{
 			var a = new Vector3(-8,UnityEngine.Random.Range(-7,-14),10);
 			Instantiate(projectile,a,transform.rotation);

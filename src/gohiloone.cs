@@ -10,10 +10,9 @@ public class gohiloone : MonoBehaviour
 	public Transform prefab2;
 	public bool activate;
 	public virtual void  Update (){
-		var a = true;
 		// While the round is active, each frame freezes the body with heavy drag and schedules
 		// sendaway 5 seconds later.
-		if (spawnhilo.hiloactive == a)
+		if (spawnhilo.hiloactive)
 		{
 			Invoke("sendaway",5);
 			activate = true;
@@ -39,9 +38,8 @@ public class gohiloone : MonoBehaviour
 		rigidbody.AddForce(Vector3.up * -1);
 	}
 	public virtual void check (){
-		var a = true;
 		// Hits count only while the round is active.
-		if (activate == a)
+		if (activate)
 		{
 			addnumber();
 		}

@@ -33,7 +33,7 @@ public class gosunny : MonoBehaviour {
 	
 	public virtual void Update () {
 		t = (int) Time.time;
-		if ((t > Limit && sunenable == 0) != false) {
+		if (t > Limit && sunenable == 0) {
 			Limit = t + 25;
 			// The nonzero value blocks further checks until play() sets it back to 0; if
 			// blingyscript is chosen instead, this object never clears it.
@@ -48,12 +48,12 @@ public class gosunny : MonoBehaviour {
 		randy = UnityEngine.Random.Range(0, 10);
 		// Range(0, 10) gives 0 to 9, so 0..5 plays "left" (6 of 10) and 6..9 plays "right" (4 of
 		// 10).
-		if ((randy <= 5) != false) {
+		if (randy <= 5) {
 			animation["left"].speed = 0.7f;
 			animation.Play("left");
 			print("played left");
 		}
-		if ((randy > 5) != false) {
+		if (randy > 5) {
 			animation["right"].speed = 0.7f;
 			animation.Play("right");
 			print("played right");
@@ -61,7 +61,7 @@ public class gosunny : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerEnter ( Collider other  ) {
-		if ((other.gameObject.CompareTag("Player")) != false) {
+		if (other.gameObject.CompareTag("Player")) {
 			UnityEngine.Object.Instantiate(prefab, transform.position, transform.rotation);
 			StartCoroutine(endsunny());
 		}
@@ -69,10 +69,10 @@ public class gosunny : MonoBehaviour {
 
 	public virtual void check () {
 		randa = UnityEngine.Random.Range(0, 10);
-		if ((randa <= 5) != false) {
+		if (randa <= 5) {
 			this.play();
 		}
-		if ((randa > 5) != false) {
+		if (randa > 5) {
 			blingyscript.play();
 		}
 	}

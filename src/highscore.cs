@@ -25,15 +25,15 @@ public class highscore : MonoBehaviour {
 		ishighscore = 0;
 		hsname = PlayerPrefs.GetString("hsname");
 		gethighscore = PlayerPrefs.GetInt("highscore");
-		if ((PlayerPrefs.HasKey("hsname")) != false) {
+		if (PlayerPrefs.HasKey("hsname")) {
 			check = 1;
 		}
-		if ((gethighscore == 0) != false) {
+		if (gethighscore == 0) {
 			gethighscore = 25;
 		}
 		// Without a saved name the default "Sam" is used, the same as the keyboard's starting
 		// text.
-		if ((check == 0) != false) {
+		if (check == 0) {
 			hsname = "Sam";
 		}
 	}
@@ -41,7 +41,7 @@ public class highscore : MonoBehaviour {
 	public virtual void Update () {
 		int score = showcounter.score;
 		int target = bartime.target;
-		if ((score > gethighscore) != false) {
+		if (score > gethighscore) {
 			// Writes every frame while the score is above the loaded value, because gethighscore
 			// is not raised here.
 			PlayerPrefs.SetInt("highscore", score);

@@ -30,7 +30,7 @@ public class hilotc : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerEnter ( Collider other  ) {
-		if ((other.gameObject.CompareTag("Player")) != false) {
+		if (other.gameObject.CompareTag("Player")) {
 			UnityEngine.Object.Instantiate(prefab, transform.position, transform.rotation);
 			audio.Play();
 			StartCoroutine(hilo());
@@ -41,7 +41,7 @@ public class hilotc : MonoBehaviour {
 		away = true;
 		// endy() stops this hit from switching the flag on, but it is still cleared after the
 		// wait.
-		if ((!(endit)) != false) {
+		if (!endit) {
 			spawnhilo.hiloactive = true;
 		}
 		print("do hilo");
@@ -55,14 +55,13 @@ public class hilotc : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool active = true;
-		if ((away == active) != false) {
+		if (away) {
 			// At 0.1 per frame, 0.5 reaches zero after about five frames, and the last step can go
 			// slightly negative.
 			ss -= 0.1f;
 			mytransform.localScale = new Vector3(ss, ss, ss);
 		}
-		if (!(ss > 0)) {
+		if (ss <= 0) {
 			away = false;
 		}
 	}

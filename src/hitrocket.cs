@@ -10,7 +10,7 @@ public class hitrocket : MonoBehaviour {
 	/// Sets the shared rocket fuel flag, which particlestop watches to spawn its effect once.
 	/// </summary>
 	public virtual void OnTriggerEnter ( Collider other  ) {
-		if ((other.gameObject.CompareTag("Player")) != false) {
+		if (other.gameObject.CompareTag("Player")) {
 			rocket.gas = 1;
 		}
 	}

@@ -45,7 +45,7 @@ public class instantiate2ndnumber : MonoBehaviour {
 			UnityEngine.Object.Instantiate(prefab15, position, Quaternion.identity);
 		}
 		// For rolls 7 to 11 prefab333 is added at the same spot, including the empty 7 roll.
-		if ((number < 12) != false) {
+		if (number < 12) {
 			UnityEngine.Object.Instantiate(prefab333, position, Quaternion.identity);
 		}
 	}

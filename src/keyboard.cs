@@ -29,10 +29,10 @@ public class keyboard : MonoBehaviour {
 
 	public virtual void OnGUI () {
 		// The button is 200 by 32 pixels, centred horizontally at a fixed y of 395.
-		if ((GUI.Button(new Rect(Screen.width / 2 - 100, 395, 200, 32), inputText)) != false) {
+		if (GUI.Button(new Rect(Screen.width / 2 - 100, 395, 200, 32), inputText)) {
 			bt = iPhoneKeyboard.Open(inputText);
 		}
-		if ((bt != null) != false) {
+		if (bt != null) {
 			inputText = bt.text;
 		}
 		// Saved on every GUI event, even when nothing was typed.

@@ -12,7 +12,7 @@ public class lohicollideblock : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerEnter ( Collider other  ) {
-		if ((other.gameObject.CompareTag("block")) != false) {
+		if (other.gameObject.CompareTag("block")) {
 			// Touching a "block" ends the hilo bonus before this object is removed.
 			spawnhilo.hiloactive = false;
 			UnityEngine.Object.Destroy(gameObject);

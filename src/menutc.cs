@@ -9,7 +9,7 @@ public class menutc : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerEnter ( Collider other  ) {
-		if ((other.gameObject.CompareTag("Player")) != false) {
+		if (other.gameObject.CompareTag("Player")) {
 			// Set before the page change so other buttons are blocked right away.
 			disablebut.disable = 1;
 			UnityEngine.Object.Instantiate(particle, transform.position, transform.rotation);

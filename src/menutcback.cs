@@ -9,7 +9,7 @@ public class menutcback : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerEnter ( Collider other  ) {
-		if ((other.gameObject.CompareTag("Player")) != false) {
+		if (other.gameObject.CompareTag("Player")) {
 			UnityEngine.Object.Instantiate(particle, transform.position, transform.rotation);
 			// Page 3 shows the first camera, the same as page 1.
 			ScriptB.m3();

@@ -10,7 +10,7 @@ public class menutcoption : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerEnter ( Collider other  ) {
-		if ((other.gameObject.CompareTag("Player")) != false) {
+		if (other.gameObject.CompareTag("Player")) {
 			UnityEngine.Object.Instantiate(particle, transform.position, transform.rotation);
 			// Page 4 is the only page that shows the third camera.
 			disablebut.disable = 1;

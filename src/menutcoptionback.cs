@@ -9,7 +9,7 @@ public class menutcoptionback : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerEnter ( Collider other  ) {
-		if ((other.gameObject.CompareTag("Player")) != false) {
+		if (other.gameObject.CompareTag("Player")) {
 			// Unlike the other buttons, this one spawns no particle.
 			ScriptB.m5();
 		}

@@ -14,27 +14,27 @@ public class menutex : MonoBehaviour {
 	/// </summary>
 	public virtual void Update () {
 		print(menu.page);
-		if ((menu.page == 1) != false) {
+		if (menu.page == 1) {
 			cam1.enabled = true;
 			cam2.enabled = false;
 			cam3.enabled = false;
 		}
-		if ((menu.page == 2) != false) {
+		if (menu.page == 2) {
 			cam1.enabled = false;
 			cam2.enabled = true;
 			cam3.enabled = false;
 		}
-		if ((menu.page == 4) != false) {
+		if (menu.page == 4) {
 			cam1.enabled = false;
 			cam2.enabled = false;
 			cam3.enabled = true;
 		}
-		if ((menu.page == 3) != false) {
+		if (menu.page == 3) {
 			cam1.enabled = true;
 			cam2.enabled = false;
 			cam3.enabled = false;
 		}
-		if ((menu.page == 5) != false) {
+		if (menu.page == 5) {
 			cam1.enabled = true;
 			cam2.enabled = false;
 			cam3.enabled = false;

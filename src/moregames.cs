@@ -8,7 +8,7 @@ public class moregames : MonoBehaviour {
 	}
 
 	public virtual void OnTriggerEnter ( Collider other  ) {
-		if ((other.gameObject.CompareTag("Player")) != false) {
+		if (other.gameObject.CompareTag("Player")) {
 			disablebut.disable = 1;
 			UnityEngine.Object.Instantiate(particle, transform.position, transform.rotation);
 			// Buttons are disabled before the browser takes the app out of focus.

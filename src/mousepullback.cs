@@ -7,16 +7,15 @@ public class mousepullback : MonoBehaviour {
 	}
 
 	public virtual void Awake () {
-		bool mobile = true;
 		// On mobile this component removes itself, so Update runs only on desktop.
-		if ((master.ismobile == mobile) != false) {
+		if (master.ismobile) {
 			UnityEngine.Object.Destroy(this);
 		}
 	}
 
 	public virtual void Update () {
 		int pullZ;
-		if ((Input.GetButtonUp("Fire1")) != false) {
+		if (Input.GetButtonUp("Fire1")) {
 			// z is -800 only on the frame Fire1 is released, then goes back to 800.
 			pullZ = (- 800);
 			var position = transform.position;

@@ -8,7 +8,7 @@ public class newtc : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		if ((Input.GetKeyUp(KeyCode.Escape)) != false) {
+		if (Input.GetKeyUp(KeyCode.Escape)) {
 			Application.Quit();
 		}
 		int index = 0;

@@ -12,11 +12,11 @@ public class particlestop : MonoBehaviour {
 		int gas = rocket.gas;
 		print(("gas from particle = " + gas));
 		// reset makes the effect spawn once per fuel pickup, and it clears when gas returns to 0.
-		if ((gas == 1 && this.reset == 0) != false) {
+		if (gas == 1 && this.reset == 0) {
 			this.reset = 1;
 			UnityEngine.Object.Instantiate(prefab, transform.position, transform.rotation);
 		}
-		if ((gas == 0) != false) {
+		if (gas == 0) {
 			this.reset = 0;
 		}
 	}

@@ -12,7 +12,7 @@ public class spawnhilo : MonoBehaviour
 	/// Launches the hilo pickup from here, unless a hilo round is already active.
 	/// </summary>
 	public virtual void Launchhilo (  )  {
-		if (!( hiloactive )) {
+		if (!hiloactive) {
 			Instantiate(prefab, transform.position, transform.rotation);
 		}
 	}

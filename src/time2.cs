@@ -38,7 +38,7 @@ public class time2 : MonoBehaviour
 		// Timer runs at half the level time. A timer2 of 100 delays the first projectile until 200
 		// seconds, then one follows each second.
 		timer = Time.timeSinceLevelLoad * 0.5f;
-		if (!(timer <= timer2))
+		if (timer > timer2)
 		{
 			
 			// The integer Range excludes its upper bound, so x falls between -6 and 5.
@@ -46,7 +46,7 @@ public class time2 : MonoBehaviour
 			Instantiate(projectile, pos, transform.rotation) ;
 			timer2 = timer + 0.5f;
 		}
-		if (!(timer <= powertime))
+		if (timer > powertime)
 		{
 			// Power-ups fire every 10 timer units, or 20 seconds. The first comes at 4 seconds.
 			powertime = powertime + 10;

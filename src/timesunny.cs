@@ -7,7 +7,7 @@ public class timesunny : MonoBehaviour
 	public  void Update ()
 	{
 		var timer = Time.time;
-		if (!(timer <= limit))
+		if (timer > limit)
 		{
 			// The next spawn is 10 seconds later, truncated to whole seconds. The first comes
 			// after 5 seconds.

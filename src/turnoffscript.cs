@@ -13,8 +13,7 @@ public class turnoffscript : MonoBehaviour
 	public  void Update ()
 	{
 		 // addnumbers2 on this object stays disabled exactly while spawnhilo.hiloactive is true.
-		 bool value  =  true ;
-		if (spawnhilo.hiloactive == value )
+		if (spawnhilo.hiloactive)
 		{
 			script.enabled = false;
 		}

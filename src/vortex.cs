@@ -28,7 +28,7 @@ public class vortex : MonoBehaviour
 		// seconds.
 		s = s - 0.2f * Time.deltaTime;
 		transform.position = Vector3.Lerp(transform.position, target.position, Time.deltaTime * 3);
-		if (!(s >= 0))
+		if (s < 0)
 		{
 			Destroy (base.gameObject);
 		}
