@@ -13,15 +13,15 @@ public class secondhits : MonoBehaviour
 	public virtual void Update (  )  {
 		// Any hit target reacts to the shared count: 0 is raised to 1, 3 becomes 555 on the next
 		// frame, and 555 makes the target spawn its prefab and remove itself.
-		int eet2 = counthits2.tcn;
-		if ((eet2 == 0) && (abled == 1)) {
+		int hits = counthits2.tcn;
+		if ((hits == 0) && (abled == 1)) {
 			counthits2.tcn = 1;
 		}
-		if ((eet2 == 555) && (abled == 1)) {
+		if ((hits == 555) && (abled == 1)) {
 			Instantiate(prefab, transform.position, transform.rotation);
 			Destroy(gameObject);
 		}
-		if ((eet2 == 3) && (abled == 1)) {
+		if ((hits == 3) && (abled == 1)) {
 			counthits2.tcn = 555;
 		}
 	}
@@ -37,15 +37,15 @@ public class secondhits : MonoBehaviour
 	/// value 2 as the counter, then turns magenta.
 	/// </summary>
 	public virtual void addnumber (  )  {
-		int boc = counthits2.tcn;
-		if ((abled == 0) && (boc < 3)) {
+		int hits = counthits2.tcn;
+		if ((abled == 0) && (hits < 3)) {
 			counthits2.Counter = 2;
-			counthits2.tcn = boc + 1;
+			counthits2.tcn = hits + 1;
 			abled = 1;
 			Instantiate(prefab, transform.position, transform.rotation);
 			renderer.material.color = Color.magenta;
 		}
-		if ((boc == 0) && (abled == 1)) {
+		if ((hits == 0) && (abled == 1)) {
 			counthits2.tcn = 1;
 		}
 	}

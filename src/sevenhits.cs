@@ -13,15 +13,15 @@ public class sevenhits : MonoBehaviour
 	public virtual void Update (  )  {
 		// Same shared count cycle: 0 is lifted to 1, 3 becomes 555, and at 555 every hit target
 		// spawns its prefab and destroys itself.
-		int eet = counthits2.tcn;
-		if ((eet == 0) && (abled == 1)) {
+		int hits = counthits2.tcn;
+		if ((hits == 0) && (abled == 1)) {
 			counthits2.tcn = 1;
 		}
-		if ((eet == 555) && (abled == 1)) {
+		if ((hits == 555) && (abled == 1)) {
 			Instantiate(prefab, transform.position, transform.rotation);
 			Destroy(gameObject);
 		}
-		if ((eet == 3) && (abled == 1)) {
+		if ((hits == 3) && (abled == 1)) {
 			counthits2.tcn = 555;
 		}
 	}
@@ -37,15 +37,15 @@ public class sevenhits : MonoBehaviour
 	/// blocks repeats.
 	/// </summary>
 	public virtual void addnumber (  )  {
-		int boc = counthits2.tcn;
-		if ((abled == 0) && (boc < 3)) {
+		int hits = counthits2.tcn;
+		if ((abled == 0) && (hits < 3)) {
 			counthits2.Counter = 7;
-			counthits2.tcn = boc + 1;
+			counthits2.tcn = hits + 1;
 			abled = 1;
 			Instantiate(prefab, transform.position, transform.rotation);
 			renderer.material.color = Color.magenta;
 		}
-		if ((boc == 0) && (abled == 1)) {
+		if ((hits == 0) && (abled == 1)) {
 			counthits2.tcn = 1;
 		}
 	}

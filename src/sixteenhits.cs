@@ -13,15 +13,15 @@ public class sixteenhits : MonoBehaviour
 	public virtual void Update (  )  {
 		// Same shared cycle as the other hit targets: 0 becomes 1, 3 becomes 555, and 555 clears
 		// every hit target.
-		int xx3 = counthits2.tcn;
-		if ((xx3 == 0) && (abled == 1)) {
+		int hits = counthits2.tcn;
+		if ((hits == 0) && (abled == 1)) {
 			counthits2.tcn = 1;
 		}
-		if ((xx3 == 555) && (abled == 1)) {
+		if ((hits == 555) && (abled == 1)) {
 			Instantiate(prefab, transform.position, transform.rotation);
 			Destroy(gameObject);
 		}
-		if ((xx3 == 3) && (abled == 1)) {
+		if ((hits == 3) && (abled == 1)) {
 			counthits2.tcn = 555;
 		}
 	}
@@ -37,15 +37,15 @@ public class sixteenhits : MonoBehaviour
 	/// on this target.
 	/// </summary>
 	public virtual void addnumber (  )  {
-		int boc = counthits2.tcn;
-		if ((abled == 0) && (boc < 3)) {
+		int hits = counthits2.tcn;
+		if ((abled == 0) && (hits < 3)) {
 			counthits2.Counter = 16;
-			counthits2.tcn = boc + 1;
+			counthits2.tcn = hits + 1;
 			abled = 1;
 			Instantiate(prefab, transform.position, transform.rotation);
 			renderer.material.color = Color.magenta;
 		}
-		if ((boc == 0) && (abled == 1)) {
+		if ((hits == 0) && (abled == 1)) {
 			counthits2.tcn = 1;
 		}
 	}

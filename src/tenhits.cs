@@ -13,15 +13,15 @@ public class tenhits : MonoBehaviour
 	public virtual void Update (  )  {
 		// Same shared cycle as the other hit targets: 0 becomes 1, 3 becomes 555, and 555 removes
 		// every hit target.
-		int zzz = counthits2.tcn;
-		if ((zzz == 0) && (abled == 1)) {
+		int hits = counthits2.tcn;
+		if ((hits == 0) && (abled == 1)) {
 			counthits2.tcn = 1;
 		}
-		if ((zzz == 555) && (abled == 1)) {
+		if ((hits == 555) && (abled == 1)) {
 			Instantiate(prefab, transform.position, transform.rotation);
 			Destroy(gameObject);
 		}
-		if ((zzz == 3) && (abled == 1)) {
+		if ((hits == 3) && (abled == 1)) {
 			counthits2.tcn = 555;
 		}
 	}
@@ -37,15 +37,15 @@ public class tenhits : MonoBehaviour
 	/// magenta.
 	/// </summary>
 	public virtual void addnumber (  )  {
-		int boc = counthits2.tcn;
-		if ((abled == 0) && (boc < 3)) {
+		int hits = counthits2.tcn;
+		if ((abled == 0) && (hits < 3)) {
 			counthits2.Counter = 10;
-			counthits2.tcn = boc + 1;
+			counthits2.tcn = hits + 1;
 			abled = 1;
 			Instantiate(prefab, transform.position, transform.rotation);
 			renderer.material.color = Color.magenta;
 		}
-		if ((boc == 0) && (abled == 1)) {
+		if ((hits == 0) && (abled == 1)) {
 			counthits2.tcn = 1;
 		}
 	}
