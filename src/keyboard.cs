@@ -13,18 +13,10 @@ public class keyboard : MonoBehaviour {
 	}
 
 	public virtual void Awake () {
-		{
-			float posX = 0.54f;
-			var position = transform.position;
-			position.x = posX;
-			transform.position = position;
-		}
-		{
-			float posY = -9.8f;
-			var position = transform.position;
-			position.y = posY;
-			transform.position = position;
-		}
+		var position = transform.position;
+		position.x = 0.54f;
+		position.y = -9.8f;
+		transform.position = position;
 	}
 
 	public virtual void OnGUI () {

@@ -15,9 +15,8 @@ public class lockz : MonoBehaviour {
 
 	public virtual void Update () {
 		// z is forced back to 4.4 each frame, the same depth the spawners use.
-		float posZ = 4.4f;
 		var position = mytransform.position;
-		position.z = posZ;
+		position.z = 4.4f;
 		mytransform.position = position;
 	}
 }

@@ -14,19 +14,15 @@ public class mousepullback : MonoBehaviour {
 	}
 
 	public virtual void Update () {
-		int pullZ;
 		if (Input.GetButtonUp("Fire1")) {
 			// z is -800 only on the frame Fire1 is released, then goes back to 800.
-			pullZ = (- 800);
 			var position = transform.position;
-			position.z = pullZ;
+			position.z = -800;
 			transform.position = position;
 		}
 		else {
-			int pushZ;
-			pushZ = 800;
 			var restPosition = transform.position;
-			restPosition.z = pushZ;
+			restPosition.z = 800;
 			transform.position = restPosition;
 		}
 	}

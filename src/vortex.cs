@@ -47,9 +47,7 @@ public class vortex : MonoBehaviour
 		// Moves the target to x 0 and y -11, keeping its z.
 		Vector3 position  =  target.position;
 		position.x = 0;
-		target.position = position;
-		position = target.position;
-		position.y = - 11;
+		position.y = -11;
 		target.position = position;
 	}
 }
