@@ -17,12 +17,12 @@ public class ao : MonoBehaviour
     public virtual void Update()
     {
         GUI.color = Color.yellow;
-        int num = addnumbers2.correct;
+        int correct = addnumbers2.correct;
         // reset keeps the bonus from being added twice while correct still reads 100. correct is
         // cleared a frame after the award, once every other script has had a frame to read it.
-        if (num == 100 && reset == 1) addnumbers2.correct = 0;
-        if (num == 100 && reset == 0) goscore();
-        if (num == 0) reset = 0;
+        if (correct == 100 && reset == 1) addnumbers2.correct = 0;
+        if (correct == 100 && reset == 0) goscore();
+        if (correct == 0) reset = 0;
 
         GetComponent<GUIText>().text = RuntimeServices.op_Addition("TIME:                                                                                                                  SCORE:", score);
     }
@@ -30,8 +30,7 @@ public class ao : MonoBehaviour
     public virtual void goscore()
     {
         xplo = 1;
-        int num = addnumbers2.cc;
-        score += num;
+        score += addnumbers2.cc;
         reset = 1;
     }
 

@@ -16,21 +16,22 @@ public class showcounter : MonoBehaviour
 	public string texty;
 	public Font MyFont;
 	public virtual void Update (  )  {
-		int mmm = bartime.target;
-		int xxx3 = addnumbers2.correct;
+		int target = bartime.target;
+		int correct = addnumbers2.correct;
 		// Scores once for each correct result of 100; reset blocks repeats until correct falls
 		// back to 0. correct is cleared a frame after scoring, once every other script has had a
 		// frame to read it.
-		if ((xxx3 == 100) && (reset == 1)) {
+		if ((correct == 100) && (reset == 1)) {
 			addnumbers2.correct = 0;
 		}
-		if ((xxx3 == 100) && (reset == 0)) {
+		if ((correct == 100) && (reset == 0)) {
 			goscore();
 		}
-		if (xxx3 == 0) {
+		if (correct == 0) {
 			reset = 0;
 		}
-		texty = ((((((((("TIME:"+"\nSCORE:")+score)+"\n")+highscore.hsname)+"'s highscore:")+highscore.gethighscore)+"\nTarget:")+mmm));
+		texty = "TIME:\nSCORE:" + score + "\n" + highscore.hsname + "'s highscore:" +
+			highscore.gethighscore + "\nTarget:" + target;
 	}
 	
 	/// <summary>
@@ -39,8 +40,7 @@ public class showcounter : MonoBehaviour
 	/// </summary>
 	public virtual void goscore (  )  {
 		xplo = 1;
-		int wghit = addnumbers2.cc;
-		score += wghit;
+		score += addnumbers2.cc;
 		reset = 1;
 	}
 	

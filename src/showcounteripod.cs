@@ -13,19 +13,19 @@ public class showcounteripod : MonoBehaviour
 	public static int xplo;
 	public virtual void Update (  )  {
 		GUI.color = Color.yellow;
-		int xxx = addnumbers2.correct;
+		int correct = addnumbers2.correct;
 		// Same once-per-correct scoring as showcounter, but kept in its own static score and
 		// reset.
-		if ((xxx == 100) && (reset == 1)) {
+		if ((correct == 100) && (reset == 1)) {
 			addnumbers2.correct = 0;
 		}
-		if ((xxx == 100) && (reset == 0)) {
+		if ((correct == 100) && (reset == 0)) {
 			goscore();
 		}
-		if (xxx == 0) {
+		if (correct == 0) {
 			reset = 0;
 		}
-		guiText.text = ((("TIME:                                               SCORE:")+(score)));
+		guiText.text = "TIME:                                               SCORE:" + score;
 	}
 	
 	/// <summary>
@@ -33,8 +33,7 @@ public class showcounteripod : MonoBehaviour
 	/// </summary>
 	public virtual void goscore (  )  {
 		xplo = 1;
-		int wghit = addnumbers2.cc;
-		score += wghit;
+		score += addnumbers2.cc;
 		reset = 1;
 	}
 	
