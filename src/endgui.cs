@@ -25,7 +25,6 @@ public class endgui : MonoBehaviour
 		}
 	}
 	public virtual void  Update (){
-		var a = showcounter.score;
 		ishighscore = highscore.ishighscore;
 		// reset becomes 999 after the first spawn, so the congratulation prefab appears once per
 		// load.

@@ -40,7 +40,6 @@ public class highscore : MonoBehaviour {
 	
 	public virtual void Update () {
 		int score = showcounter.score;
-		int target = bartime.target;
 		if (score > gethighscore) {
 			// Writes every frame while the score is above the loaded value, because gethighscore
 			// is not raised here.

@@ -10,7 +10,7 @@ public class particlestop : MonoBehaviour {
 
 	public virtual void Update () {
 		int gas = rocket.gas;
-		print(("gas from particle = " + gas));
+		print("gas from particle = " + gas);
 		// reset makes the effect spawn once per fuel pickup, and it clears when gas returns to 0.
 		if (gas == 1 && this.reset == 0) {
 			this.reset = 1;

@@ -13,7 +13,7 @@ public class resetvar : MonoBehaviour
 	public virtual void Update (  )  {
 		// The value is read only in the constructor, so Update sees the count from creation time.
 		if (tcn > 3) {
-			print((("wowsa")));
+			print("wowsa");
 		}
 	}
 	

@@ -43,37 +43,31 @@ public class rocket : MonoBehaviour
 	
 	public virtual void Update (  )  {
 		t = (int)(Time.time);
-		int rocked = time2.begin;
+		int begin = time2.begin;
 		// The rocket run lasts 12 seconds from startrocket; once past that, goback is called every
 		// frame.
-		int svq = (int)(time2.startrocket + 12);
-		int fvf = time2.rocket;
-		if (t <= svq) {
-			
-		}
-		else {
+		int endtime = (int)(time2.startrocket + 12);
+		int state = time2.rocket;
+		if (t > endtime) {
 			goback();
 		}
 		// Once the rocket has travelled past -15 while active, it is marked parked at (-29, -23)
 		// and sent back.
-		if (move >= -15) {
-			
-		}
-		else {
-			if (fvf == 100) {
+		if (move < -15) {
+			if (state == 100) {
 				xx=-29;
 				yy=-23;
 				goback();
 			}
 		}
-		if (fvf == 0) {
+		if (state == 0) {
 			gas=0;
 			roto=0;
 			mytransform.position = new Vector3(-29, -23, 24);
 		}
 		// A begin value of 1 is consumed here: plays the sound, picks a random position, resets
 		// the scale and clears begin.
-		if (rocked == 1) {
+		if (begin == 1) {
 			audio.PlayOneShot(snare);
 			xx = UnityEngine.Random.Range(-5, 25);
 			yy = UnityEngine.Random.Range(-14, 3);
@@ -85,7 +79,7 @@ public class rocket : MonoBehaviour
 		}
 		// While active the scale s grows by 5 each frame until it reaches 150, and move keeps
 		// decreasing at Speed.
-		if (fvf == 100) {
+		if (state == 100) {
 			xplo=1;
 			mytransform.localPosition = new Vector3(xx, yy, 0);
 			mytransform.localScale = new Vector3(s, s, 10);
@@ -95,25 +89,22 @@ public class rocket : MonoBehaviour
 		}
 		// When move first goes negative, the effect and sound fire once; hasplayed stops them
 		// repeating until goback.
-		if (move >= 0) {
-			
-		}
-		else {
+		if (move < 0) {
 			if (hasplayed == 0) {
 				StartCoroutine(scriptb.emmytrue());
 				audio.PlayOneShot(zoosh);
 				hasplayed=1;
 			}
 		}
-		if (s < 150 && fvf == 100) {
+		if (s < 150 && state == 100) {
 			s += 5;
 		}
 		// With gas pressed, speed is fixed at 7 and spinning stops; otherwise spin returns to 100.
-		if (gas == 1 && fvf == 100) {
+		if (gas == 1 && state == 100) {
 			Speed = 7;
 			roto=0;
 		}
-		if (gas == 0 && fvf == 100) {
+		if (gas == 0 && state == 100) {
 			roto=100;
 		}
 	}
@@ -123,15 +114,13 @@ public class rocket : MonoBehaviour
 	/// equals 2 and xx is not at the parked value.
 	/// </summary>
 	public virtual void goback (  )  {
-		int fro = (int)(time2.startrocket + 12);
 		xplo += 1;
 		if ((xplo == 2) && (xx != -29)) {
-			print(((""+("xplo now from rocket"))+xplo));
+			print("xplo now from rocket" + xplo);
 			Instantiate(prefab2, transform.position, transform.rotation);
 		}
 		xx=-29;
 		yy=-23;
-		int b = time2.rocket;
 		time2.rocket=0;
 		gas=0;
 		move=0;

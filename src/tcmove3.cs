@@ -14,12 +14,12 @@ public class tcmove3 : MonoBehaviour
 		Touch[] touches = Input.touches;
 		int touchCount = touches.Length;
 		while (i < touchCount) {
-			Touch gg = touches[i];
+			Touch touch = touches[i];
 			if (Physics.Raycast(ray, out hit, 100)) {
-				if ((gg.phase == TouchPhase.Moved) || (gg.phase == TouchPhase.Began)) {
+				if ((touch.phase == TouchPhase.Moved) || (touch.phase == TouchPhase.Began)) {
 					// Each touch that begins or moves places this object there and leaves a
 					// particle; with several touches, the last one wins.
-					transform.position = Camera.main.ScreenToWorldPoint(new Vector3(gg.position.x, gg.position.y, -10));
+					transform.position = Camera.main.ScreenToWorldPoint(new Vector3(touch.position.x, touch.position.y, -10));
 					Instantiate(particle, transform.position, transform.rotation);
 				}
 			}

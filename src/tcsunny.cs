@@ -19,7 +19,7 @@ public class tcsunny : MonoBehaviour
 	public virtual IEnumerator dowait (  )  {
 		// The shared flag stays at 100 for five seconds after contact, then returns to 0.
 		sunnyburst = 100;
-		print((("  contact    ")));
+		print("  contact    ");
 		Scriptb.burst();
 		yield return new WaitForSeconds(5);
 		sunnyburst = 0;

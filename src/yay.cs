@@ -12,7 +12,7 @@ public class yay : MonoBehaviour
 		{
 			z = 50;
 		}
-		transform.localPosition = new Vector3(0, 0.3f, (float)z);
+		transform.localPosition = new Vector3(0, 0.3f, z);
 		if (counter == 100)
 		{
 			z = - 50;
